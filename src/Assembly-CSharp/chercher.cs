@@ -51,7 +51,7 @@ public class Result
 {
     public bool visited;
     public List<ArcNode> result = new List<ArcNode>();
-    public int cost = 0x7fffffff;
+    public int cost = int.MaxValue;
     public Result()
     {
 
@@ -146,7 +146,7 @@ public class chercher : MonoBehaviour
             results.Add(temp);
         }
         VNode vNode = Campusmap.States[origin];
-        int[] S = new int[17];
+        int[] S = new int[vexnum];
         int Now = origin;
         int Index = 0;
         results[Now].cost = 0;
@@ -174,7 +174,7 @@ public class chercher : MonoBehaviour
                     results[arc.desLoc].result.Add(arc);
                 }
             }
-            int min = 0x7fffffff;
+            int min = int.MaxValue;
             for (int t = 0; t < vexnum; t++)
             {
                 if (S[t] == 1)
