@@ -69,8 +69,7 @@ public class chercher : MonoBehaviour
     {
         foreach (Image pth in path)
         {
-            VNode vNode = new VNode(pth);
-            Campusmap.States.Add(vNode);
+            Campusmap.States.Add(new VNode(pth));
         }
         Campusmap.States[0].edges.Add(new ArcNode(1, path[1], 10));
         Campusmap.States[1].edges.Add(new ArcNode(0, path[1], 10));
@@ -139,11 +138,9 @@ public class chercher : MonoBehaviour
     {
         List<Result> results = new List<Result>();
         int vexnum = 17;
-        int i;
-        for (i = 0; i < vexnum; i++)
+        for (int i = 0; i < vexnum; i++)
         {
-            Result temp = new Result();
-            results.Add(temp);
+            results.Add(new Result());
         }
         VNode vNode = Campusmap.States[origin];
         int[] S = new int[vexnum];
@@ -154,10 +151,9 @@ public class chercher : MonoBehaviour
         results[Now].visited = true;
         for (int j = 0; j < vexnum - 1; j++)
         {
-            ArcNode arc;
             for (int k = 0; k < vNode.edges.Count; k++)
             {
-                arc = vNode.edges[k];
+                ArcNode arc = vNode.edges[k];
                 if (S[arc.desLoc] == 1)
                 {
                     continue;
